@@ -81,54 +81,157 @@ public class SyringeBehaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
-
+        container = transform.Find("container").gameObject;
+        liquid = container.transform.Find("liquid").gameObject;
+        button = container.transform.Find("button").gameObject;
+        band = GameObject.Find("band");
+        miniGame1 = GameObject.Find("miniGame1");
+        animalSounds = (AnimalSounds)FindObjectOfType(typeof(AnimalSounds));
+        ps = GameObject.Find("ass").GetComponent<AssBehaviour>().splash.GetComponent<PackedSprite>();
+        detectPlane = new Plane(Vector3.forward, miniGame1.transform.Find("injectPoint").position);
+        levelYScaleStepPerPixel = liquid.transform.localScale.y / 1.5f;
+        curiousIntervalTime = curiousIntervalTime1 = 3;
+        hurtIntervalTime = 1;
+        ShowHand();
     }
 
     private void ShowHand() {
+        oldParent = transform.parent;
+        ((HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour))).Show(gameObject);
+        state = Game1State.syringeInHand;
+    }
+
+    private Vector3 PointerOnPlane() {
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        float enter;
+        detectPlane.Raycast(ray, out enter);
+        return ray.GetPoint(enter);
+    }
+
+    private bool NearInjectPoint(Transform t) {
+        return Vector3.Distance(t.position, miniGame1.transform.Find("injectPoint").position) <= range;
     }
 
     private void InHandUpdate() {
+        if (Time.time - preCuriousSoundTime > curiousIntervalTime) {
+            animalSounds.PlayCurious();
+            preCuriousSoundTime = Time.time;
+        }
     }
 
     private void MoveUpdate() {
-
+        transform.position = PointerOnPlane();
     }
 
     private void PushingUpdate() {
-
+        if (!buttonHold) {
+            return;
+        }
+        float pushed = Mathf.Min(lastDistance - PointerOnPlane().y, injectionSpeedLimit * Time.deltaTime);
+        if (pushed <= 0) {
+            return;
+        }
+        lastDistance -= pushed;
+        distanceSinceLastSplash += pushed;
+        if (distanceSinceLastSplash >= range) {
+            ps.PlayAnim("splash");
+            distanceSinceLastSplash = 0;
+        }
+        if (!pushingStarted || Time.time - preHurtTime > hurtIntervalTime) {
+            animalSounds.PlayHurt();
+            preHurtTime = Time.time;
+            pushingStarted = true;
+        }
+        Vector3 scale = liquid.transform.localScale;
+        scale.y = Mathf.Max(0, scale.y - pushed * levelYScaleStepPerPixel);
+        liquid.transform.localScale = scale;
+        if (scale.y <= 0) {
+            buttonPushed = true;
+            container.SetActive(false);
+            ((HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour))).Show(band);
+            state = Game1State.bandInHand;
+        }
     }
 
     private void DoneUpdate() {
-
+        if (waitForParticleTimeInSecond < 0) {
+            GameObject.Find("stars").GetComponent<ParticleEmitter>().Emit();
+            animalSounds.PlayHappy();
+            waitForParticleTimeInSecond = 2;
+        } else if ((waitForParticleTimeInSecond -= Time.deltaTime) <= 0) {
+            state = Game1State.reward;
+            Kids.util.Book.Show();
+        }
     }
    
 
     private void BandInHandUpdate() {
-
+        if (Time.time - preCuriousTime1 > curiousIntervalTime1) {
+            animalSounds.PlayCurious();
+            preCuriousTime1 = Time.time;
+        }
+        RaycastHit hit;
+        if (Input.GetMouseButtonDown(0) && band.GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 100)) {
+            band.transform.parent = oldParent;
+            ((HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour))).Hide();
+            state = Game1State.bandMove;
+        }
     }
 
     private void BandMoveUpdate() {
-
+        band.transform.position = PointerOnPlane();
+        if (!Input.GetMouseButtonUp(0)) {
+            return;
+        }
+        if (NearInjectPoint(band.transform)) {
+            band.transform.position = miniGame1.transform.Find("injectPoint").position;
+            state = Game1State.gameDone;
+        } else {
+            ((HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour))).Show(band);
+            state = Game1State.bandInHand;
+        }
     }
 
     // Update is called once per frame
 
     void Update() {
-
+        switch (state) {
+            case Game1State.syringeInHand: InHandUpdate(); break;
+            case Game1State.syingeMove: MoveUpdate(); break;
+            case Game1State.syingeIn: PushingUpdate(); break;
+            case Game1State.bandInHand: BandInHandUpdate(); break;
+            case Game1State.bandMove: BandMoveUpdate(); break;
+            case Game1State.gameDone: DoneUpdate(); break;
+        }
     }
 
 
 
     private void OnTouch(UnityInputDetectorTouch touch) {
-
+        mouseDown = true;
+        if (state == Game1State.syringeInHand) {
+            transform.parent = oldParent;
+            ((HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour))).Hide();
+            state = Game1State.syingeMove;
+        } else if (state == Game1State.syingeIn && touch.gameObject == button) {
+            buttonHold = true;
+            lastDistance = PointerOnPlane().y;
+        }
     }
 
     private void OnTouchReleaseAnywhere(UnityInputDetectorTouch t) {
-
+        mouseDown = false;
+        buttonHold = false;
+        if (state == Game1State.syingeMove && !NearInjectPoint(transform)) {
+            ShowHand();
+        }
     }
 
     private void OnTouchRelease(UnityInputDetectorTouch touch) {
-
+        if (state == Game1State.syingeMove && NearInjectPoint(transform)) {
+            transform.position = miniGame1.transform.Find("injectPoint").position;
+            state = Game1State.syingeIn;
+        }
     }
 
 

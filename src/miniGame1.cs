@@ -12,7 +12,8 @@ public class miniGame1 : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
-
+        ass = GameObject.Find("ass");
+        ass.GetComponent<PackedSprite>().PlayAnim(animal.ToString());
     }
 
     // Update is called once per frame

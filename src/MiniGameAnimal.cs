@@ -1,0 +1,9 @@
+/// <summary>
+/// The patient animals.
+/// </summary>
+public enum MiniGameAnimal {
+    cat,
+    dog,
+    rabbit,
+    pig
+}

@@ -1,0 +1,25 @@
+// Stand-in of the Unity engine: the devices. Art and sound are missing, so each prints what a player
+// would see or hear.
+namespace UnityEngine {
+    /// <summary>A named placeholder.</summary>
+    public class AudioClip : Object {
+        public AudioClip(string name) { this.name = name; }
+    }
+
+    public class AudioSource : Behaviour {
+        public AudioClip clip;
+        public void Play() => Host.Print("audio", clip.name);
+    }
+
+    public class Renderer : Component {
+        bool on = true;
+        public bool enabled {
+            get => on;
+            set { if (on != value) Host.Print("renderer", name + (value ? " shown" : " hidden")); on = value; }
+        }
+    }
+
+    public class ParticleEmitter : Component {
+        public void Emit() => Host.Print("particles", name + " emit");
+    }
+}
