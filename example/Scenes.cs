@@ -13,6 +13,7 @@ public static class Scenes {
         built.Clear();
         switch (level) {
             case "miniGame1": MiniGame1(); break;
+            case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
         Add<Camera>(Obj("Main Camera", 0, 0, -10));
@@ -61,5 +62,52 @@ public static class Scenes {
         Box(Obj("button", 0, 0.6f, -0.1f, container), 0.4f, 0.2f);
         Box(Obj("band", 3, 2), 0.4f, 0.2f);
         Add<ParticleEmitter>(Obj("stars", 1, 0, -1));
+    }
+
+    static GameObject Step(string name, string marker, float y) {
+        GameObject step = Obj(name, 0, 0);
+        Add<Camera>(Obj("camera", 0, 0, -10, step)).enabled = false;
+        Obj("animalMarker", 0, 1, 0, step);
+        Obj(marker, 0, y, 0, step);
+        return step;
+    }
+
+    static void MiniGame12() {
+        GameObject step1 = Step("step1", "thermometerMarker", 0.3f);
+        Add<Minigame12Step1>(step1).isActive = true;
+        GameObject step2 = Step("step2", "towelMarker", 2);
+        Add<Minigame12Step2>(step2);
+        Add<AudioSource>(step2).clip = new AudioClip("sizzling");
+        Add<ParticleEmitter>(Obj("steam", 0, 2, -1, step2));
+        GameObject step3 = Step("step3", "medicineMarker", 0.3f);
+        Obj("mouthMarker", 0, 0.4f, 0, step3);
+        Add<Minigame12Step3>(step3);
+        Add<AudioSource>(step3).clip = new AudioClip("drink");
+        Add<ParticleEmitter>(Obj("stars", 0, 1, -1, step3));
+        GameObject animal = Obj("animal", 0, 0);
+        Add<PackedSprite>(animal);
+        Add<AnimationScript>(animal);
+        Add<Renderer>(animal);
+        Add<SM2SpriteGradient>(animal);
+        Add<AnimalSounds>(animal);
+        foreach (string part in new[] { "tears", "armPatch", "normalEyes", "redEyes", "arms", "eyelid" }) Obj(part, 0, 0, -0.1f, animal);
+        GameObject hand = Obj("pandaHand", -2, -1);
+        Add<PackedSprite>(hand);
+        HandAnimationBehaviour pandaHand = Add<HandAnimationBehaviour>(hand);
+        GameObject thermometer = Box(Obj("thermometer", 5, 5), 0.2f, 0.8f);
+        Add<Thermometer>(thermometer).pandaHand = pandaHand;
+        Add<Drag>(thermometer);
+        Add<PackedSprite>(thermometer);
+        Add<AudioSource>(thermometer).clip = new AudioClip("burst");
+        Add<ThermometerBehaviour>(Box(Obj("mercury", 0, 0, 0.01f, thermometer), 0.05f, 1));
+        GameObject towel = Box(Obj("towel", 5, 5), 0.8f, 0.4f);
+        Add<Towel>(towel).pandaHand = pandaHand;
+        Add<Drag>(towel);
+        GameObject potion = Box(Obj("potion", 5, 5), 0.3f, 0.6f);
+        Add<Medicine>(potion).pandaHand = pandaHand;
+        Add<Drag>(potion);
+        Obj("top", 0, 0.4f, 0, potion);
+        Obj("drop", 0, -0.4f, 0, potion).SetActive(false);
+        Obj("liquid", 0, -0.6f, 0, potion).SetActive(false);
     }
 }

@@ -29,6 +29,11 @@ public class Medicine : MonoBehaviour {
 
     // Use this for initialization
     void Start() {        
+        isOnPandaHand = true;
+        step = (Minigame12Step3)FindObjectOfType(typeof(Minigame12Step3));
+        dragger = GetComponent<Drag>();
+        dragger.enabled = false;
+        top = transform.Find("top").gameObject;
     }
     // Update is called once per frame
     void Update() {       
@@ -37,14 +42,25 @@ public class Medicine : MonoBehaviour {
 
 
     public void Open() {
+        top.SetActive(false);
     }
 
 
 
     private void OnTouch(UnityInputDetectorTouch touch) {
+        if (isOnPandaHand) {
+            isOnPandaHand = false;
+            transform.parent = null;
+            pandaHand.Hide();
+            Open();
+            dragger.enabled = true;
+        }
     }
 
     private void OnTouchReleaseAnywhere(UnityInputDetectorTouch touch) {        
+        if (dragger.enabled && !isDroppingMedicine) {
+            step.StartGiveMedicine();
+        }
     }
 
 
@@ -53,26 +69,40 @@ public class Medicine : MonoBehaviour {
     /// tweenToDiff is an offset vector that is passed on to the positioning tween.
     /// </summary>
     public void DropMedicineToMouth(Vector3 tweenToDiff) {
+        isDroppingMedicine = true;
+        dragger.enabled = false;
+        TweenToCorrectPosition(tweenToDiff);
     }
 
 
 
     private void TweenToCorrectPosition(Vector3 tweenToDiff) {
+        iTween.MoveTo(gameObject, iTween.Hash("position", transform.position + tweenToDiff, "time", 0.5f, "oncomplete", "FinishedTween"));
     }
 
 
 
     private void FinishedTween() {        
+        RotatePotionForward(true);
     }
 
     
 
     private void RotatePotionForward(bool forward) {
+        isTurned = forward;
+        iTween.RotateTo(gameObject, iTween.Hash("z", forward ? 90 : 0, "time", 0.5f, "oncomplete", "RotationFinished"));
     }
 
 
 
     private void RotationFinished() {
+        if (isTurned) {
+            step.PlayDropPotionAnimation();
+            Invoke("MedicineComplited", 1.5f);
+        } else {
+            isComplited = true;
+            step.StepComplited();
+        }
 
         
     }
@@ -80,10 +110,13 @@ public class Medicine : MonoBehaviour {
     
 
     private void MedicineComplited() {
+        step.StopPlayDropPotionAnimation();
+        RotatePotionForward(false);
     }
 
 
 
     public void MoveAway() {
+        gameObject.SetActive(false);
     }
 }

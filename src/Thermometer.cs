@@ -18,6 +18,11 @@ public class Thermometer : MonoBehaviour {
 
     // Use this for initialization
     void Start(){        
+        isOnPandaHand = true;
+        step = (Minigame12Step1)FindObjectOfType(typeof(Minigame12Step1));
+        dragger = GetComponent<Drag>();
+        burstSound = GetComponent<AudioSource>();
+        EnableDragging(false);
     }
 
     // Update is called once per frame
@@ -25,9 +30,17 @@ public class Thermometer : MonoBehaviour {
     }
 
     private void OnTouch(UnityInputDetectorTouch touch) {
+        if (isOnPandaHand) {
+            isOnPandaHand = false;
+            transform.parent = null;
+            pandaHand.Hide();
+            EnableDragging(true);
+            ShowTargetMarker();
+        }
     }
 
     private void ShowTargetMarker() {
+        step.ShowThermometerTargetMarker(true);
     }
 
 
@@ -36,19 +49,25 @@ public class Thermometer : MonoBehaviour {
     /// Turns dragging on or off from outside this class.
     /// </summary>
     public void EnableDragging(bool enable) {
+        dragger.enabled = enable;
     }
 
 
 
     public void PlayThermometerAnimation() {
+        GetComponent<PackedSprite>().PlayAnim("measure");
+        Invoke("PlayAnimation", 1);
     }
 
     private void PlayAnimation() {
+        transform.Find("mercury").GetComponent<ThermometerBehaviour>().SetDegree(10);
+        burstSound.Play();
     }
 
 
 
     public void MoveAway() {
+        gameObject.SetActive(false);
     }
 
 

@@ -22,6 +22,9 @@ public class ThermometerBehaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        initScaleY = transform.localScale.y;
+        initHeight = GetComponent<BoxCollider>().size.y;
+        unitScale = initScaleY / initHeight;
 
     }
 
@@ -34,6 +37,7 @@ public class ThermometerBehaviour : MonoBehaviour {
     }
 
     public void SetDegree(float d) {
+        transform.localScale = new Vector3(transform.localScale.x, initScaleY + d * degreePixels * unitScale, transform.localScale.z);
     }
 
 }

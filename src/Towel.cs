@@ -13,6 +13,9 @@ public class Towel : MonoBehaviour {
 
     // Use this for initialization
     void Start() {        
+        isOnPandaHand = true;
+        dragger = GetComponent<Drag>();
+        dragger.enabled = false;
     }
 
     // Update is called once per frame
@@ -22,11 +25,18 @@ public class Towel : MonoBehaviour {
 
 
     private void OnTouch(UnityInputDetectorTouch touch) {
+        if (isOnPandaHand) {
+            isOnPandaHand = false;
+            transform.parent = null;
+            pandaHand.Hide();
+            dragger.enabled = true;
+        }
     }
 
 
 
     public void PlacedOnHead() {        
+        dragger.enabled = false;
     }
 
 
@@ -35,10 +45,12 @@ public class Towel : MonoBehaviour {
     /// tweenTo is the destination position for the tween.
     /// </summary>
     public void TweenToCorrectPosition(Vector3 tweenTo) {
+        iTween.MoveTo(gameObject, iTween.Hash("position", tweenTo, "time", 0.5f));
     }
 
 
 
     public void MoveAway() {
+        gameObject.SetActive(false);
     }
 }

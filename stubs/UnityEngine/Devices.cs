@@ -11,8 +11,13 @@ namespace UnityEngine {
         public void Play() => Host.Print("audio", clip.name);
     }
 
+    public class Material {
+        public Color color = Color.white;
+    }
+
     public class Renderer : Component {
         bool on = true;
+        public Material material = new Material();
         public bool enabled {
             get => on;
             set { if (on != value) Host.Print("renderer", name + (value ? " shown" : " hidden")); on = value; }

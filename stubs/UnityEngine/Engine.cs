@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace UnityEngine {
     /// <summary>Orthographic, one screen unit a world unit, looking along +z.</summary>
     public class Camera : Behaviour {
-        public static Camera main => (Camera)Object.FindObjectOfType(typeof(Camera));
+        public static Camera main => Host.Active().ConvertAll(go => go.GetComponent<Camera>()).Find(c => c && c.enabled);
+        public Vector3 ScreenToWorldPoint(Vector3 p) => new Vector3(p.x, p.y, transform.position.z + p.z);
         public Ray ScreenPointToRay(Vector3 p) => new Ray(new Vector3(p.x, p.y, transform.position.z), Vector3.forward);
     }
 
