@@ -13,6 +13,7 @@ public static class Scenes {
         built.Clear();
         switch (level) {
             case "miniGame1": MiniGame1(); break;
+            case "miniGame2": MiniGame2(); break;
             case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
@@ -41,6 +42,18 @@ public static class Scenes {
         return go;
     }
 
+    /// <summary>A prefab: not in the scene until it is instantiated.</summary>
+    static GameObject Prefab(GameObject go) {
+        go.SetActive(false);
+        return go;
+    }
+
+    static HandAnimationBehaviour Hand(string name) {
+        GameObject hand = Obj(name, -2, -1);
+        Add<PackedSprite>(hand);
+        return Add<HandAnimationBehaviour>(hand);
+    }
+
     static void MiniGame1() {
         GameObject root = Obj("miniGame1", 0, 0);
         Add<miniGame1>(root).animal = MiniGameAnimal.dog;
@@ -52,9 +65,7 @@ public static class Scenes {
         Add<Renderer>(splash).enabled = false;
         Add<PackedSprite>(splash);
         Add<AssBehaviour>(ass).splash = splash;
-        GameObject hand = Obj("hand", -2, -1);
-        Add<PackedSprite>(hand);
-        Add<HandAnimationBehaviour>(hand);
+        Hand("hand");
         GameObject syringe = Obj("syringe", -2, -1);
         Add<SyringeBehaviour>(syringe);
         GameObject container = Box(Obj("container", 0, 0, 0, syringe), 0.4f, 1);
@@ -91,9 +102,7 @@ public static class Scenes {
         Add<SM2SpriteGradient>(animal);
         Add<AnimalSounds>(animal);
         foreach (string part in new[] { "tears", "armPatch", "normalEyes", "redEyes", "arms", "eyelid" }) Obj(part, 0, 0, -0.1f, animal);
-        GameObject hand = Obj("pandaHand", -2, -1);
-        Add<PackedSprite>(hand);
-        HandAnimationBehaviour pandaHand = Add<HandAnimationBehaviour>(hand);
+        HandAnimationBehaviour pandaHand = Hand("pandaHand");
         GameObject thermometer = Box(Obj("thermometer", 5, 5), 0.2f, 0.8f);
         Add<Thermometer>(thermometer).pandaHand = pandaHand;
         Add<Drag>(thermometer);
@@ -109,5 +118,41 @@ public static class Scenes {
         Obj("top", 0, 0.4f, 0, potion);
         Obj("drop", 0, -0.4f, 0, potion).SetActive(false);
         Obj("liquid", 0, -0.6f, 0, potion).SetActive(false);
+    }
+
+    static void MiniGame2() {
+        FaceImageScript face = Add<FaceImageScript>(Obj("face", 0, 0));
+        face.animalType = MiniGameAnimal.rabbit;
+        face.animal = Obj("animals", 0, 0, 0, face.gameObject);
+        foreach (MiniGameAnimal a in System.Enum.GetValues(typeof(MiniGameAnimal))) {
+            GameObject animal = Obj(a.ToString(), 0, 0, 0, face.animal);
+            Add<PackedSprite>(animal);
+            Obj("ear", 1, 0.5f, 0, animal);
+        }
+        face.earGlowPrefab = Prefab(Obj("earGlow", 0, 0));
+        Hand("hand");
+        Add<FaceGameScript>(Box(Obj("flashlight", -2, -1), 0.3f, 0.6f));
+        GameObject background = Box(Obj("background", 0, 0, 1), 4, 3);
+        Add<Renderer>(background);
+        CreateBacteriaScript create = Add<CreateBacteriaScript>(background);
+        GameObject[] bacteria = new GameObject[5];
+        for (int i = 0; i < 5; i++) {
+            bacteria[i] = Prefab(Obj("bacteria" + (i + 1), 0, 0));
+            Add<Renderer>(bacteria[i]);
+            Add<BacteriaScript>(bacteria[i]);
+        }
+        create.bacteria1 = bacteria[0];
+        create.bacteria2 = bacteria[1];
+        create.bacteria3 = bacteria[2];
+        create.bacteria4 = bacteria[3];
+        create.bacteria5 = bacteria[4];
+        GameObject scope = Obj("scope", 0, -2, -0.5f, background);
+        Add<Renderer>(scope);
+        Add<ScopeScript>(scope);
+        Add<Game2Behaviour>(Obj("game2", 0, 0));
+        GameObject stars = Obj("stars", 0, 0, -1);
+        Add<PackedSprite>(Obj("star1", -1, 1, 0, stars));
+        Add<PackedSprite>(Obj("star2", 1, 1, 0, stars));
+        Add<AudioSource>(Obj("soundSet", 0, 0));
     }
 }

@@ -42,11 +42,17 @@ public class BacteriaScript : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        scope = GameObject.Find("scope");
+        background = GameObject.Find("background");
+        soundSet = GameObject.Find("soundSet");
+        game = (Game2Behaviour)FindObjectOfType(typeof(Game2Behaviour));
+        setNextSoundTime();
     }
 
 
 
     private void setNextSoundTime() {
+        nextSoundTime = Time.time + Random.Range(3f, 8f);
     }
 
 
@@ -54,10 +60,30 @@ public class BacteriaScript : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        active = GetComponent<Renderer>().enabled;
+        if (!active || bexplode) {
+            return;
+        }
+        if (Time.time >= nextSoundTime) {
+            MakePresentSound();
+            setNextSoundTime();
+        }
+        if (Vector3.Distance(new Vector3(scope.transform.position.x, scope.transform.position.y, transform.position.z), transform.position) >= distance) {
+            bexpose = true;
+        } else if (bexpose) {
+            bexpose = false;
+            preExposeTime = Time.time;
+            soundSet.GetComponent<AudioSource>().PlayOneShot(scareClip);
+        } else if (Time.time - preExposeTime >= 1) {
+            bexplode = true;
+            soundSet.GetComponent<AudioSource>().PlayOneShot(dieClip);
+            Destroy(gameObject);
+        }
     }
 
 
 
     public void MakePresentSound() {
+        soundSet.GetComponent<AudioSource>().PlayOneShot(presentClip);
     }
 }

@@ -34,6 +34,15 @@ public class CreateBacteriaScript : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        bacterias = new List<GameObject>();
+        Bounds area = GetComponent<BoxCollider>().bounds;
+        foreach (GameObject prefab in new[] { bacteria1, bacteria2, bacteria3, bacteria4, bacteria5 }) {
+            Vector3 p = new Vector3(Random.Range(area.min.x, area.max.x), Random.Range(area.min.y, area.max.y), transform.position.z - 0.1f);
+            GameObject bacteria = (GameObject)Instantiate(prefab, p, Quaternion.identity);
+            bacteria.transform.parent = transform;
+            bacterias.Add(bacteria);
+        }
+        beginningBacteriaNumber = count = bacterias.Count;
 
 
 
@@ -44,6 +53,8 @@ public class CreateBacteriaScript : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        bacterias.RemoveAll(b => b == null);
+        count = bacterias.Count;
 
 
 

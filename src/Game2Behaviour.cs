@@ -23,9 +23,17 @@ public class Game2Behaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        camera = Camera.main;
+        background = GameObject.Find("background");
+        stars = GameObject.Find("stars");
+        starsPS = stars.GetComponentsInChildren<PackedSprite>();
+        scope = (ScopeScript)FindObjectOfType(typeof(ScopeScript));
+        ToggleRenderers(false);
     }
 
     public void start() {
+        bexecuted = true;
+        ToggleRenderers(true);
     }
 
 
@@ -34,6 +42,9 @@ public class Game2Behaviour : MonoBehaviour {
     /// One flag shows or hides the renderers together.
     /// </summary>
     private void ToggleRenderers(bool on) {
+        foreach (Renderer r in background.GetComponentsInChildren<Renderer>()) {
+            r.enabled = on;
+        }
     }
 
 
@@ -41,13 +52,22 @@ public class Game2Behaviour : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        if (bexecuted && background.GetComponent<CreateBacteriaScript>().count == 0) {
+            bexecuted = false;
+            endGame();
+        }
     }
 
 
 
     private void endGame() {
+        foreach (PackedSprite star in starsPS) {
+            star.PlayAnim("stars");
+        }
+        Invoke("showBook", 2);
     }
 
     private void showBook() {
+        Kids.util.Book.Show();
     }
 }

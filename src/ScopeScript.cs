@@ -17,6 +17,7 @@ public class ScopeScript : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        game = (Game2Behaviour)FindObjectOfType(typeof(Game2Behaviour));
 
     }
 
@@ -25,24 +26,39 @@ public class ScopeScript : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        if (!GetComponent<Renderer>().enabled) {
+            return;
+        }
+        if (Input.GetMouseButtonDown(0)) {
+            MyMouseDown();
+        } else if (Input.GetMouseButtonUp(0)) {
+            MyMouseUp();
+        } else if (bmouseDown && Input.GetMouseButton(0)) {
+            MyMouseDrag();
+        }
 
     }
 
 
 
     private void MyMouseDown() {
+        bmouseDown = true;
+        MyMouseDrag();
 
     }
 
 
 
     private void MyMouseDrag() {
+        Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        transform.position = new Vector3(p.x, p.y, transform.position.z);
 
     }
 
 
 
     private void MyMouseUp() {
+        bmouseDown = false;
 
     }
 

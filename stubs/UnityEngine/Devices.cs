@@ -9,6 +9,7 @@ namespace UnityEngine {
     public class AudioSource : Behaviour {
         public AudioClip clip;
         public void Play() => Host.Print("audio", clip.name);
+        public void PlayOneShot(AudioClip c) => Host.Print("audio", c.name);
     }
 
     public class Material {

@@ -13,6 +13,7 @@ namespace UnityEngine {
         internal static bool held, down, up;
         public static Vector3 mousePosition;
         public static bool GetMouseButtonDown(int button) => down;
+        public static bool GetMouseButton(int button) => held;
         public static bool GetMouseButtonUp(int button) => up;
     }
 

@@ -20,6 +20,7 @@ namespace UnityEngine {
 
     public struct Quaternion {
         internal float z;
+        public static readonly Quaternion identity;
         public static Quaternion Euler(float x, float y, float z) => new Quaternion { z = (z % 360 + 360) % 360 };
     }
 

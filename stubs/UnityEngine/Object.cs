@@ -60,6 +60,13 @@ namespace UnityEngine {
         public static GameObject Find(string name) => Host.Active().Find(go => go.name == name);
 
         public T GetComponent<T>() where T : class => components.Find(c => c is T) as T;
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class {
+            List<T> found = new List<T>();
+            if (!includeInactive && !active) return found.ToArray();
+            foreach (Component c in components) if (c is T t) found.Add(t);
+            foreach (Transform child in transform.children) found.AddRange(child.gameObject.GetComponentsInChildren<T>(includeInactive));
+            return found.ToArray();
+        }
 
         public T AddComponent<T>() where T : Component, new() {
             T c = new T { gameObject = this };
@@ -76,7 +83,7 @@ namespace UnityEngine {
         }
 
         internal GameObject Clone(Transform parent) {
-            GameObject go = new GameObject(parent == null ? name + "(Clone)" : name) { active = active };
+            GameObject go = new GameObject(parent == null ? name + "(Clone)" : name) { active = parent == null || active };
             go.components.Clear();
             foreach (Component c in components) {
                 Component copy = c.Copy();
