@@ -14,6 +14,7 @@ public static class Scenes {
         switch (level) {
             case "miniGame1": MiniGame1(); break;
             case "miniGame2": MiniGame2(); break;
+            case "miniGame3": MiniGame3(); break;
             case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
@@ -154,5 +155,29 @@ public static class Scenes {
         Add<PackedSprite>(Obj("star1", -1, 1, 0, stars));
         Add<PackedSprite>(Obj("star2", 1, 1, 0, stars));
         Add<AudioSource>(Obj("soundSet", 0, 0));
+    }
+
+    static void MiniGame3() {
+        BumpCreatorScript creator = Add<BumpCreatorScript>(Obj("bumpCreator", 0, 0));
+        creator.miniGameAnimal = MiniGameAnimal.cat;
+        foreach (MiniGameAnimal a in System.Enum.GetValues(typeof(MiniGameAnimal))) {
+            GameObject face = Obj(a.ToString(), 0, 0, 0, creator.gameObject);
+            Box(Obj("cheek", -0.8f, 0.5f, 0, face), 0.6f, 0.4f);
+            Box(Obj("chin", 0.8f, -0.5f, 0, face), 0.6f, 0.4f);
+        }
+        creator.bumpPrefab = Prefab(Obj("bump", 0, 0));
+        Add<BumpScript>(creator.bumpPrefab);
+        creator.bumpCreamPrefab1 = Prefab(Obj("cream1", 0, 0));
+        creator.bumpCreamPrefab2 = Prefab(Obj("cream2", 0, 0));
+        creator.bumpCreamPrefab3 = Prefab(Obj("cream3", 0, 0));
+        Hand("hand");
+        GameObject ointment = Box(Obj("ointment", -2, -1, -0.5f), 0.3f, 0.6f);
+        Add<FaceScript>(ointment);
+        Add<SmearingScript>(ointment);
+        Add<AudioSource>(ointment).clip = new AudioClip("smearing");
+        GameObject head = Obj("head", 0, 0, 1);
+        Add<PackedSprite>(head);
+        Add<AnimationScript>(head);
+        Add<AnimalSounds>(head);
     }
 }

@@ -32,11 +32,20 @@ public class BumpCreatorScript : MonoBehaviour {
     // Use this for initialization
 
     void Awake() {
+        animalFaces = new ArrayList();
+        foreach (MiniGameAnimal a in System.Enum.GetValues(typeof(MiniGameAnimal))) {
+            animalFaces.Add(transform.Find(a.ToString()).gameObject);
+            transform.Find(a.ToString()).gameObject.SetActive(a == miniGameAnimal);
+        }
+        animalFace = transform.Find(miniGameAnimal.ToString()).gameObject;
+        initBackground();
     }
 
 
 
     private void Start() {
+        initPositions();
+        createBumps();
     }
 
 
@@ -48,6 +57,7 @@ public class BumpCreatorScript : MonoBehaviour {
     /// </summary>
 
     private void initBackground() {
+        boxColliders = animalFace.GetComponentsInChildren<BoxCollider>();
     }
 
 
@@ -61,6 +71,11 @@ public class BumpCreatorScript : MonoBehaviour {
     /// </summary>
 
     private void initPositions() {
+        bumpPosisions = new ArrayList();
+        foreach (BoxCollider area in boxColliders) {
+            Bounds b = area.bounds;
+            bumpPosisions.Add(new Vector3(Random.Range(b.min.x, b.max.x), Random.Range(b.min.y, b.max.y), posZ));
+        }
     }
 
 
@@ -74,6 +89,10 @@ public class BumpCreatorScript : MonoBehaviour {
     /// </summary>
 
     private void createBumps() {
+        bumpList = new ArrayList();
+        foreach (Vector3 p in bumpPosisions) {
+            bumpList.Add(Instantiate(bumpPrefab, p, Quaternion.identity));
+        }
 
        
 

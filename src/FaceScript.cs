@@ -111,6 +111,13 @@ public class FaceScript : MonoBehaviour {
     // Use this for initialization
 
     private void Start() {
+        bumpCreator = bumpCreatorScript = (BumpCreatorScript)FindObjectOfType(typeof(BumpCreatorScript));
+        bumpCreamPrefabs = new List<GameObject> { bumpCreator.bumpCreamPrefab1, bumpCreator.bumpCreamPrefab2, bumpCreator.bumpCreamPrefab3 };
+        hand = GameObject.Find("hand");
+        ointment = gameObject;
+        animalSounds = (AnimalSounds)FindObjectOfType(typeof(AnimalSounds));
+        smearingSoundIntervalTime = 0.5f;
+        hand.GetComponent<HandAnimationBehaviour>().Show(ointment);
     }
 
 
@@ -118,43 +125,114 @@ public class FaceScript : MonoBehaviour {
     
 
     private void Update() {
+        if (state == GameFaceState.getCream || state == GameFaceState.play) {
+            if (Input.GetMouseButtonDown(0)) {
+                MyMouseDown();
+            } else if (Input.GetMouseButtonUp(0)) {
+                MyMouseUp();
+            } else if (bmouseDown) {
+                MyMouseDrag();
+            }
+        }
+        if (banimationRight && Time.time - preTimeOfAnimDefault > animationRightTime) {
+            banimationRight = false;
+        }
+        if (banimationWrong && Time.time - preTimeOfAnimWrong > animationWrongTime) {
+            banimationWrong = false;
+        }
+        if (state == GameFaceState.cured) {
+            state = GameFaceState.over;
+            animalSounds.PlayHappy();
+            Invoke("ShowBook", animationRightTime + 1);
+        }
     }
 
 
 
     private void ShowBook() {
+        Book.Show();
     }
 
 
 
     public void OnTouch(UnityInputDetectorTouch t) {
+        if (state == GameFaceState.init) {
+            ointment.transform.parent = null;
+            hand.GetComponent<HandAnimationBehaviour>().Hide();
+            state = GameFaceState.getCream;
+            bmouseDown = true;
+        }
     }
 
 
 
     private void MyMouseDown() {
+        bmouseDown = true;
+        MyMouseDrag();
+        if (state != GameFaceState.play) {
+            return;
+        }
+        destroyedBump = null;
+        foreach (GameObject bump in bumpCreator.bumpList) {
+            if (Vector2.Distance(bump.transform.position, ointment.transform.position) < distance) {
+                destroyedBump = bump;
+            }
+        }
+        if (destroyedBump != null) {
+            BumpCreamCreate();
+        } else if (!banimationWrong) {
+            ((AnimationScript)FindObjectOfType(typeof(AnimationScript))).AnimationWrong();
+            banimationWrong = true;
+            preTimeOfAnimWrong = Time.time;
+        }
     }
 
 
 
     private void MyMouseDrag() {
+        Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        ointment.transform.position = new Vector3(p.x, p.y, mousePosZ);
 
     }
 
 
 
     private void BumpCreamCreate() {
+        BumpScript bump = destroyedBump.GetComponent<BumpScript>();
+        bump.creamCount++;
+        int frame = bump.creamCount < bumpSetCurFrameOneCount ? 0 : bump.creamCount < bumpSetCurFrameTwoCount ? 1 : 2;
+        bumpCream = (GameObject)Instantiate(bumpCreamPrefabs[frame], destroyedBump.transform.position, Quaternion.identity);
+        bumpCream.transform.parent = destroyedBump.transform;
+        if (Time.time - preSmearingSound > smearingSoundIntervalTime) {
+            GetComponent<SmearingScript>().PlaySmearingSound();
+            preSmearingSound = Time.time;
+        }
+        if (bump.creamCount >= bumpDisappearCount) {
+            bumpCreator.bumpList.Remove(destroyedBump);
+            Destroy(destroyedBump);
+            ((AnimationScript)FindObjectOfType(typeof(AnimationScript))).AnimationRight();
+            banimationRight = true;
+            preTimeOfAnimDefault = Time.time;
+            TraverseBumps();
+        }
 
     }
 
 
 
     private void MyMouseUp() {
+        bmouseDown = false;
+        if (state == GameFaceState.getCream) {
+            state = GameFaceState.play;
+        }
     }
 
 
 
     private void TraverseBumps() {
+        if (bumpCreator.bumpList.Count == 0) {
+            state = GameFaceState.cured;
+        }
     }
 
 }

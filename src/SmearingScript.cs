@@ -22,6 +22,7 @@ public class SmearingScript : MonoBehaviour {
 
 
     public void PlaySmearingSound() {
+        GetComponent<AudioSource>().Play();
 
     }
 

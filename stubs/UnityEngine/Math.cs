@@ -18,6 +18,12 @@ namespace UnityEngine {
         public override string ToString() => string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z);
     }
 
+    public struct Vector2 {
+        public float x, y;
+        public static implicit operator Vector2(Vector3 v) => new Vector2 { x = v.x, y = v.y };
+        public static float Distance(Vector2 a, Vector2 b) => (float)Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y));
+    }
+
     public struct Quaternion {
         internal float z;
         public static readonly Quaternion identity;
