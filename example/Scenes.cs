@@ -15,6 +15,7 @@ public static class Scenes {
             case "miniGame1": MiniGame1(); break;
             case "miniGame2": MiniGame2(); break;
             case "miniGame3": MiniGame3(); break;
+            case "miniGame4": MiniGame4(); break;
             case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
@@ -179,5 +180,22 @@ public static class Scenes {
         Add<PackedSprite>(head);
         Add<AnimationScript>(head);
         Add<AnimalSounds>(head);
+    }
+
+    static void MiniGame4() {
+        GameObject animal = Obj("animal", 0, 1, 1);
+        Add<Game4Behaviour>(animal).animal = MiniGameAnimal.pig;
+        Add<AudioSource>(animal);
+        Add<AnimalSounds>(animal);
+        Obj("heart", 0.3f, 0.5f, 0, animal);
+        Obj("lung", -0.5f, 0.6f, 0, animal);
+        Obj("stomach", 0, -0.6f, 0, animal);
+        Hand("hand");
+        Add<SteBehaviourScript>(Box(Obj("stethoscope", -2, -1), 0.4f, 0.4f));
+        GameObject machine = Box(Obj("heartMachine", 0, -2), 4, 1);
+        Add<AudioSource>(machine);
+        Add<CuringBehaviour>(machine);
+        for (int i = 0; i < 4; i++) Add<CurveIndex>(Obj("curve" + i, i - 1.5f, 0, -0.1f, machine)).curveIndex = i;
+        Add<ParticleEmitter>(Obj("stars", 0, 0, -1));
     }
 }

@@ -93,12 +93,28 @@ public class CuringBehaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        StartUp();
 
     }
 
 
 
     private void StartUp() {
+        allCurve = new List<GameObject>();
+        foreach (CurveIndex c in GetComponentsInChildren<CurveIndex>()) {
+            allCurve.Add(c.gameObject);
+        }
+        totalCurveCount = allCurve.Count;
+        unitWidth = 1;
+        judgePoint = 0;
+        properYValueForNormalCurve = allCurve[0].transform.localPosition.y;
+        illCurveIndex = new List<int> { 1, totalCurveCount - 1 };
+        foreach (int i in illCurveIndex) {
+            allCurve[i].transform.localPosition += new Vector3(0, upOffset);
+        }
+        game4Behaviour = gameScript = (Game4Behaviour)FindObjectOfType(typeof(Game4Behaviour));
+        animalSounds = (AnimalSounds)FindObjectOfType(typeof(AnimalSounds));
+        readyNow = true;
 
     }
 
@@ -113,6 +129,14 @@ public class CuringBehaviour : MonoBehaviour {
 
 
     private void OnTouch(UnityInputDetectorTouch t) {
+        foreach (GameObject curve in allCurve) {
+            Vector3 p = curve.transform.localPosition;
+            if (illCurveIndex.Contains(curve.GetComponent<CurveIndex>().curveIndex) && Mathf.Abs(p.x - judgePoint) < unitWidth / 2) {
+                illCurveIndex.Remove(curve.GetComponent<CurveIndex>().curveIndex);
+                curve.transform.localPosition = new Vector3(p.x, properYValueForNormalCurve, p.z);
+                cureObject = curve;
+            }
+        }
 
     }
 
@@ -121,6 +145,28 @@ public class CuringBehaviour : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        if (!readyNow) {
+            return;
+        }
+        foreach (GameObject curve in allCurve) {
+            Vector3 p = curve.transform.localPosition;
+            float x = p.x - speed * Time.deltaTime;
+            if (p.x > judgePoint && x <= judgePoint) {
+                bool ill = illCurveIndex.Contains(curve.GetComponent<CurveIndex>().curveIndex);
+                GetComponent<AudioSource>().PlayOneShot(ill ? abnormalHeartbeatClip : normalHeartbeatClip);
+            }
+            if (x < -totalCurveCount * unitWidth / 2) {
+                x += totalCurveCount * unitWidth;
+            }
+            curve.transform.localPosition = new Vector3(x, p.y, p.z);
+        }
+        if (illCurveIndex.Count == 0) {
+            readyNow = false;
+            game4Behaviour.state = Game4Behaviour.Game4State.gameDone;
+        } else if (Time.time - preIrregularBeatTime > irregularBeatIntervalTime) {
+            GetComponent<AudioSource>().PlayOneShot(heartbeatWarningClip);
+            preIrregularBeatTime = Time.time;
+        }
 
     }
 

@@ -91,6 +91,16 @@ public class Game4Behaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        heart = transform.Find("heart");
+        lung = transform.Find("lung");
+        stomach = transform.Find("stomach");
+        stethoscope = GameObject.Find("stethoscope");
+        ste = stethoscope.GetComponent<SteBehaviourScript>();
+        heartMachine = GameObject.Find("heartMachine");
+        heartMachine.SetActive(false);
+        animalSounds = GetComponent<AnimalSounds>();
+        plane = new Plane(Vector3.forward, heart.position);
+        lastOrganIndex = -1;
     }
 
 
@@ -98,22 +108,54 @@ public class Game4Behaviour : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        switch (state) {
+            case Game4State.starting: StartUpdate(); break;
+            case Game4State.checking: CheckUpdate(); break;
+            case Game4State.haertIssue: HeartIssueUpdate(); break;
+            case Game4State.curing: CuringUpdate(); break;
+            case Game4State.gameDone: GameDoneUpdate(); break;
+        }
     }
 
 
 
     private void StartUpdate() {
+        if (ste.outOfHand) {
+            state = Game4State.checking;
+        }
 
     }
 
 
 
     private void PlayLoopSound() {
+        GetComponent<AudioSource>().PlayOneShot(new[] { heartClip, lungClip, stomachClip }[currentOrgan]);
     }
 
 
 
     private void CheckUpdate() {
+        if (Time.time - preCuriousTime > curiousIntervalTime) {
+            animalSounds.PlayCurious();
+            preCuriousTime = Time.time;
+        }
+        Transform[] organs = { heart, lung, stomach };
+        currentOrgan = -1;
+        for (int i = 0; i < organs.Length; i++) {
+            if (Vector2.Distance(stethoscope.transform.position, organs[i].position) < 0.4f) {
+                currentOrgan = i;
+            }
+        }
+        if (currentOrgan >= 0 && currentOrgan != lastOrganIndex) {
+            PlayLoopSound();
+        }
+        lastOrganIndex = currentOrgan;
+        heartTouched |= currentOrgan == 0;
+        lungTouched |= currentOrgan == 1;
+        stomachTouched |= currentOrgan == 2;
+        if (heartTouched && lungTouched && stomachTouched) {
+            state = Game4State.haertIssue;
+        }
     }
 
 
@@ -124,18 +166,31 @@ public class Game4Behaviour : MonoBehaviour {
 
 
     private void HeartIssueUpdate() {
+        GetComponent<AudioSource>().PlayOneShot(irregularHeartClip);
+        stethoscope.SetActive(false);
+        heartMachine.SetActive(true);
+        state = Game4State.curing;
     }
 
 
 
     private void CuringUpdate() {
+        if (Time.time - preCuriousTime > curiousIntervalTime) {
+            animalSounds.PlayCurious();
+            preCuriousTime = Time.time;
+        }
     }
 
 
 
     private void GameDoneUpdate() {
+        GameObject.Find("stars").GetComponent<ParticleEmitter>().Emit();
+        animalSounds.PlayHappy();
+        state = Game4State.showBook;
+        Invoke("ShowBook", 2);
     }
 
     private void ShowBook() {        
+        Kids.util.Book.Show();
     }
 }

@@ -18,12 +18,21 @@ public class SteBehaviourScript : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        h = (HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour));
+        oldParent = transform.parent;
+        h.Show(gameObject);
+        isShow = true;
 
     }
 
 
 
     private void OnTouch(UnityInputDetectorTouch t) {
+        if (!outOfHand) {
+            outOfHand = true;
+            transform.parent = oldParent;
+            h.Hide();
+        }
     }
 
 
@@ -31,6 +40,10 @@ public class SteBehaviourScript : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        if (outOfHand && Input.GetMouseButton(0)) {
+            Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            transform.position = new Vector3(p.x, p.y, transform.position.z);
+        }
       
     }
 

@@ -63,9 +63,9 @@ namespace UnityEngine {
             Time.time += Time.deltaTime;
             List<MonoBehaviour> live = new List<MonoBehaviour>();
             foreach (GameObject go in Active()) foreach (Component c in go.components) if (c is MonoBehaviour b && b.enabled) live.Add(b);
-            foreach (MonoBehaviour b in live) if (!b.started && b) { b.started = true; Call(b, "Start", null); }
-            foreach (string step in new[] { "FixedUpdate", "Update" })
-                foreach (MonoBehaviour b in live) if (b && b.enabled && b.gameObject.activeInHierarchy) Call(b, step, null);
+            foreach (string step in new[] { "Start", "FixedUpdate", "Update" })
+                foreach (MonoBehaviour b in live)
+                    if (b && b.enabled && b.gameObject.activeInHierarchy && (step != "Start" || !b.started)) { b.started = true; Call(b, step, null); }
             foreach (Timer t in timers.ToArray()) if (t.at <= Time.time + 1e-4f && timers.Remove(t)) t.act();
             Collide();
             if (pendingLevel != null) { string level = pendingLevel; pendingLevel = null; LoadLevel(level); }

@@ -89,6 +89,7 @@ namespace UnityEngine {
     }
 
     public static class Mathf {
+        public static float Abs(float f) => Math.Abs(f);
         public static float Min(float a, float b) => Math.Min(a, b);
         public static float Max(float a, float b) => Math.Max(a, b);
         public static float Clamp01(float v) => Math.Max(0, Math.Min(1, v));

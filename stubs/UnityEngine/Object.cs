@@ -115,6 +115,7 @@ namespace UnityEngine {
         public Transform transform => gameObject.transform;
         public new string name { get => gameObject.name; set => gameObject.name = value; }
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
+        public T[] GetComponentsInChildren<T>() where T : class => gameObject.GetComponentsInChildren<T>();
 
         internal virtual Component Copy() {
             Component c = (Component)MemberwiseClone();
