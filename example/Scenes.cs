@@ -16,6 +16,7 @@ public static class Scenes {
             case "miniGame2": MiniGame2(); break;
             case "miniGame3": MiniGame3(); break;
             case "miniGame4": MiniGame4(); break;
+            case "miniGame5": MiniGame5(); break;
             case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
@@ -197,5 +198,18 @@ public static class Scenes {
         Add<CuringBehaviour>(machine);
         for (int i = 0; i < 4; i++) Add<CurveIndex>(Obj("curve" + i, i - 1.5f, 0, -0.1f, machine)).curveIndex = i;
         Add<ParticleEmitter>(Obj("stars", 0, 0, -1));
+    }
+
+    static void MiniGame5() {
+        Game5Behaviour game = Add<Game5Behaviour>(Obj("game5", 0, 0));
+        game.allObjects = new ItemBehaviour[3];
+        for (int i = 0; i < 3; i++) {
+            game.allObjects[i] = Add<ItemBehaviour>(Obj("item" + i, i * 6 - 6, 4, 1));
+            game.allObjects[i].id = i;
+        }
+        GameObject hand = Box(Obj("hand", 0, 0, 0, Obj("handHome", 0, -8)), 1, 1);
+        Add<PackedSprite>(hand);
+        Add<HandAnimationBehaviour>(hand);
+        Add<HandBehaviour>(hand);
     }
 }

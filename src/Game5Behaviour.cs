@@ -30,12 +30,20 @@ public class Game5Behaviour : MonoBehaviour {
     /// id matches the keys used in allItemInstance.
     /// </summary>
     public void RemoveItem(int id) {
+        Destroy(allItemInstance[id].gameObject);
+        allItemInstance.Remove(id);
+        numberOfObject--;
 
     }
 
 
 
     void Awake() {
+        allItemInstance = new Dictionary<int, ItemBehaviour>();
+        foreach (ItemBehaviour item in allObjects) {
+            allItemInstance[item.id] = item;
+        }
+        numberOfObject = allItemInstance.Count;
 
     }
 
@@ -44,6 +52,7 @@ public class Game5Behaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        itemReady = true;
 
     }
 

@@ -54,11 +54,6 @@ namespace UnityEngine {
         }
     }
 
-    public class Collision {
-        public Collider collider;
-        public GameObject gameObject => collider.gameObject;
-    }
-
     public static class Physics {
         /// <summary>The nearest enabled collider of an active object.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hit) {
@@ -69,6 +64,8 @@ namespace UnityEngine {
             return hit.collider != null;
         }
     }
+
+    public class Collision { }
 
     public sealed class ExecuteInEditMode : System.Attribute { }
 }

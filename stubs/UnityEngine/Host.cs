@@ -13,7 +13,6 @@ namespace UnityEngine {
         internal static List<Timer> timers = new List<Timer>();
         internal static bool loading;
         internal static string pendingLevel;
-        static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
         public static Action<string> LevelLoader;
         public static List<string> Lines = new List<string>();
@@ -67,24 +66,7 @@ namespace UnityEngine {
                 foreach (MonoBehaviour b in live)
                     if (b && b.enabled && b.gameObject.activeInHierarchy && (step != "Start" || !b.started)) { b.started = true; Call(b, step, null); }
             foreach (Timer t in timers.ToArray()) if (t.at <= Time.time + 1e-4f && timers.Remove(t)) t.act();
-            Collide();
             if (pendingLevel != null) { string level = pendingLevel; pendingLevel = null; LoadLevel(level); }
-        }
-
-        /// <summary>OnCollisionEnter to both objects of each pair of colliders that begin to overlap.</summary>
-        static void Collide() {
-            List<Collider> all = new List<Collider>();
-            foreach (GameObject go in Active()) foreach (Component c in go.components) if (c is Collider k && k.enabled) all.Add(k);
-            HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
-            for (int i = 0; i < all.Count; i++)
-                for (int j = i + 1; j < all.Count; j++) {
-                    if (all[i].gameObject == all[j].gameObject || !all[i].bounds.Intersects(all[j].bounds)) continue;
-                    now.Add((all[i], all[j]));
-                    if (touching.Contains((all[i], all[j]))) continue;
-                    all[i].gameObject.SendMessage("OnCollisionEnter", new Collision { collider = all[j] });
-                    all[j].gameObject.SendMessage("OnCollisionEnter", new Collision { collider = all[i] });
-                }
-            touching = now;
         }
 
         internal static List<GameObject> Active() => objects.FindAll(go => go.activeInHierarchy);

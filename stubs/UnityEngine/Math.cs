@@ -45,8 +45,6 @@ namespace UnityEngine {
         public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
         public Vector3 min => center - size * 0.5f;
         public Vector3 max => center + size * 0.5f;
-        public bool Intersects(Bounds o) =>
-            min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
 
         /// <summary>The slab test: where the ray enters the box, if it does.</summary>
         public bool IntersectRay(Ray ray, out float distance) {
