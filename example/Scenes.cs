@@ -17,6 +17,7 @@ public static class Scenes {
             case "miniGame3": MiniGame3(); break;
             case "miniGame4": MiniGame4(); break;
             case "miniGame5": MiniGame5(); break;
+            case "miniGame6": MiniGame6(); break;
             case "miniGame12": MiniGame12(); break;
             default: Host.Print("level", level + " has no scene yet"); return;
         }
@@ -211,5 +212,24 @@ public static class Scenes {
         Add<PackedSprite>(hand);
         Add<HandAnimationBehaviour>(hand);
         Add<HandBehaviour>(hand);
+    }
+
+    static void MiniGame6() {
+        Add<AnimalSounds>(Obj("animal", 0, 0, 1));
+        GameObject xray = Box(Obj("xray", -3, -2), 2, 2);
+        Add<Drag>(xray);
+        Add<XRayScript>(xray);
+        Add<PackedSprite>(xray);
+        GameObject panel = Obj("panel", 0, 0, -0.1f, xray);
+        Add<GamePanelBehaviour>(panel).gameObject.SetActive(false);
+        float[] bones = { 0, 0.5f, 0, 0.5f, -0.6f, -0.6f, 0, -0.3f, 0.6f, -0.6f, 0.3f, 0 };
+        for (int i = 0; i < 3; i++) {
+            GameObject bone = Box(Obj("bone" + i, bones[i * 4], bones[i * 4 + 1], -0.1f, panel), 0.3f, 0.3f);
+            Add<GameBoneBehaviour>(bone).fixOnStart = i == 0;
+            bone.transform.eulerAngles = new Vector3(0, 0, i == 1 ? 270 : 0);
+            Obj("bone" + i + "Target", bones[i * 4 + 2], bones[i * 4 + 3], -0.1f, panel);
+        }
+        Add<Game6Behaviour>(Obj("game6", 0, 0));
+        Add<ParticleEmitter>(Obj("stars", 0, 0, -1));
     }
 }

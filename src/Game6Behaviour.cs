@@ -38,6 +38,9 @@ public class Game6Behaviour : MonoBehaviour {
 
 
     private void Awake() {
+        xray = (XRayScript)FindObjectOfType(typeof(XRayScript));
+        emitter = GameObject.Find("stars").GetComponent<ParticleEmitter>();
+        animalSound = (AnimalSounds)FindObjectOfType(typeof(AnimalSounds));
     }
 
 
@@ -45,6 +48,7 @@ public class Game6Behaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {
+        gameState = MiniGame6State.Start;
     }
 
 
@@ -52,17 +56,37 @@ public class Game6Behaviour : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {
+        if (gameState == MiniGame6State.Start && xray.done) {
+            xray.GetComponent<PackedSprite>().PlayAnim("xray");
+            gameState = MiniGame6State.animation;
+        } else if (gameState == MiniGame6State.animation && !xray.GetComponent<PackedSprite>().IsAnimating()) {
+            xray.transform.Find("panel").gameObject.SetActive(true);
+            gameState = MiniGame6State.Playing;
+        } else if (gameState == MiniGame6State.Playing) {
+            PlayingUpdate();
+        } else if (gameState == MiniGame6State.Done) {
+            DoneUpdate();
+        }
     }
 
     private void PlayingUpdate() {        
+        if (Time.time - preCuriousTime > curiousIntervalTime) {
+            animalSound.PlayCurious();
+            preCuriousTime = Time.time;
+        }
     }
 
 
 
     private void DoneUpdate() {
+        emitter.Emit();
+        animalSound.PlayHappy();
+        gameState = MiniGame6State.Book;
+        Invoke("showBook", 2);
     }
 
     private void showBook() {
+        Kids.util.Book.Show();
     }
 
 }

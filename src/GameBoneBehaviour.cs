@@ -19,6 +19,13 @@ public class GameBoneBehaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {        
+        game6Behaviour = (Game6Behaviour)FindObjectOfType(typeof(Game6Behaviour));
+        tp = transform.parent.Find(name + "Target");
+        currentAngle = transform.eulerAngles.z;
+        if (fixOnStart) {
+            placed = true;
+            transform.position = tp.position;
+        }
     }
 
 
@@ -26,11 +33,29 @@ public class GameBoneBehaviour : MonoBehaviour {
     // Update is called once per frame
 
     void Update() {        
+        if (selected) {
+            Vector3 p = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            transform.position = new Vector3(p.x, p.y, transform.position.z);
+        }
     }
 
     private void OnTouch(UnityInputDetectorTouch t) {
+        selected = !placed;
     }
 
     private void OnTouchReleaseAnywhere(UnityInputDetectorTouch touch) {
+        if (!selected) {
+            return;
+        }
+        selected = false;
+        if (Vector2.Distance(touch.position, Input.mousePosition) < 0.05f) {
+            currentAngle = (currentAngle + 90) % 360;
+            transform.eulerAngles = new Vector3(0, 0, currentAngle);
+        }
+        if (currentAngle == 0 && Vector2.Distance(transform.position, tp.position) < 0.3f) {
+            placed = true;
+            transform.position = tp.position;
+            game6Behaviour.fixedBoneID++;
+        }
     }
 }

@@ -13,10 +13,21 @@ public class GamePanelBehaviour : MonoBehaviour {
     // Use this for initialization
 
     void Start() {        
+        bonesNeedToBeFixed = new List<GameBoneBehaviour>();
+        foreach (GameBoneBehaviour bone in GetComponentsInChildren<GameBoneBehaviour>()) {
+            if (!bone.fixOnStart) {
+                bonesNeedToBeFixed.Add(bone);
+            }
+        }
     }
 
     // Update is called once per frame
 
     void Update() {
+        if (ended || bonesNeedToBeFixed.Exists(bone => !bone.placed)) {
+            return;
+        }
+        ended = true;
+        ((Game6Behaviour)FindObjectOfType(typeof(Game6Behaviour))).gameState = Game6Behaviour.MiniGame6State.Done;
     }
 }

@@ -16,6 +16,8 @@ public class PackedSprite : SpriteBase {
         endTime = Time.time + 1;
     }
 
+    public bool IsAnimating() => endTime >= 0;
+
     void Update() {
         if (endTime < 0 || Time.time < endTime - 1e-4f) return;
         endTime = -1;

@@ -18,7 +18,6 @@ public class UnityInputDetector : MonoBehaviour {
         } else if (Input.GetMouseButtonUp(0) && touch != null && touch.gameObject) {
             UnityInputDetectorTouch t = touch;
             touch = null;
-            t.position = Input.mousePosition;
             t.gameObject.SendMessageUpwards("OnTouchReleaseAnywhere", t);
             if (over && hit.collider.gameObject == t.gameObject) t.gameObject.SendMessageUpwards("OnTouchRelease", t);
         }
