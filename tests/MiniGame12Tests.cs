@@ -2,13 +2,17 @@ using UnityEngine;
 using Xunit;
 
 public class MiniGame12Tests {
-    [Fact]
-    public void ThermometerTowelAndPotionEndWithTheBook() {
+    static void ThermometerTo(float x) {
         Play.Start("miniGame12");
         Host.Run(1);
         Host.Touch(-2, -1);
-        Host.Touch(0, 0.3f);
+        Host.Touch(x, 0.3f);
         Host.Release();
+    }
+
+    [Fact]
+    public void ThermometerTowelAndPotionEndWithTheBook() {
+        ThermometerTo(0);
         Host.Run(2);
         Assert.Equal(1 + 10 * 0.024212532f, GameObject.Find("mercury").transform.localScale.y, 5);
         Host.Run(3);
@@ -27,11 +31,7 @@ public class MiniGame12Tests {
 
     [Fact]
     public void ThermometerReleasedAwayFromTheMouthDoesNotMeasure() {
-        Play.Start("miniGame12");
-        Host.Run(1);
-        Host.Touch(-2, -1);
-        Host.Touch(1.5f, 0.3f);
-        Host.Release();
+        ThermometerTo(1.5f);
         Host.Run(4);
         Assert.False(Play.Printed("thermometer plays measure"));
         Assert.True(GameObject.Find("thermometer").activeSelf);
