@@ -1,11 +1,8 @@
-// Stand-in of SpriteManager 2's sprites. The art is missing: an animation prints its name, plays
-// for one second, then calls the complete delegate.
+// Stand-in of SpriteManager 2's sprites. The art is missing: an animation prints its name and plays
+// for one second.
 using UnityEngine;
 
 public class SpriteBase : MonoBehaviour {
-    public delegate void AnimCompleteDelegate(SpriteBase sprite);
-    protected AnimCompleteDelegate onComplete;
-    public void SetAnimCompleteDelegate(AnimCompleteDelegate del) => onComplete = del;
 }
 
 public class PackedSprite : SpriteBase {
@@ -16,11 +13,5 @@ public class PackedSprite : SpriteBase {
         endTime = Time.time + 1;
     }
 
-    public bool IsAnimating() => endTime >= 0;
-
-    void Update() {
-        if (endTime < 0 || Time.time < endTime - 1e-4f) return;
-        endTime = -1;
-        onComplete?.Invoke(this);
-    }
+    public bool IsAnimating() => endTime >= 0 && Time.time < endTime - 1e-4f;
 }
