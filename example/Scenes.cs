@@ -12,6 +12,7 @@ public static class Scenes {
     public static void Load(string level) {
         built.Clear();
         switch (level) {
+            case "MainGame": MainGame(); break;
             case "miniGame1": MiniGame1(); break;
             case "miniGame2": MiniGame2(); break;
             case "miniGame3": MiniGame3(); break;
@@ -231,5 +232,23 @@ public static class Scenes {
         }
         Add<Game6Behaviour>(Obj("game6", 0, 0));
         Add<ParticleEmitter>(Obj("stars", 0, 0, -1));
+    }
+
+    static void MainGame() {
+        MainGameScript hub = Add<MainGameScript>(Obj("MainGame", 0, 0));
+        Add<DataPersistence>(hub.gameObject);
+        GameObject building = Obj("building", 0, 0, 0, hub.gameObject);
+        hub.bsb = Add<BuildingScrollBehaviour>(building);
+        Add<PackedSprite>(Obj("door", -3, 0, 0, building));
+        Add<sitScript>(Obj("seat", -1, 0, 0, building));
+        hub.allWard = new[] { Add<wardScript>(Obj("ward", 2, 2, 0, building)) };
+        Add<elevatorBehaviour>(Add<PackedSprite>(Obj("elevator", 3, 6, 0, building)).gameObject);
+        Box(Obj("suitCase", 0, -1, -1, Obj("billboard", 0, 0, -1, hub.gameObject)), 1, 1);
+        foreach (MiniGameAnimal a in System.Enum.GetValues(typeof(MiniGameAnimal))) {
+            GameObject patient = Prefab(Box(Obj(a.ToString(), 0, 0), 0.6f, 0.6f));
+            Add<patientScript>(patient).animal = a;
+            Add<PackedSprite>(patient);
+            hub.allAnimals.Add(patient);
+        }
     }
 }

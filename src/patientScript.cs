@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class patientScript : MonoBehaviour {
 
+    public MiniGameAnimal animal;
+
     /// <summary>
     /// One mini-game scene each, named like the scene.
     /// </summary>

@@ -1,4 +1,6 @@
 using UnityEngine;
 
 public class sitScript : MonoBehaviour {
+
+    public GameObject animal;
 }

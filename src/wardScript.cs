@@ -1,4 +1,6 @@
 using UnityEngine;
 
 public class wardScript : MonoBehaviour {
+
+    public GameObject animal;
 }

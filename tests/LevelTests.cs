@@ -4,9 +4,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Plays each level's input file as a player would and reads what was printed.</summary>
 public class LevelTests {
     [Theory]
+    [InlineData("MainGame", "cat(Clone) plays walk", "t=3.80 level: load miniGame1", "load MainGame", "elevator plays up")]
     [InlineData("miniGame1", "t=0.06 sprite: hand plays in", "audio: hurtClip", "particles: stars emit", "load MainGame")]
     [InlineData("miniGame2", "t=3.12 renderer: background shown", "audio: dieClip", "star1 plays stars", "load MainGame")]
     [InlineData("miniGame3", "t=0.58 sprite: head plays wrong", "t=0.86 sprite: head plays right", "head plays right", "happyClip", "load MainGame")]

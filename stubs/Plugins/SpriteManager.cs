@@ -1,8 +1,11 @@
-// Stand-in of SpriteManager 2's sprites. The art is missing: an animation prints its name and plays
-// for one second.
+// Stand-in of SpriteManager 2's sprites. The art is missing: an animation prints its name, plays
+// for one second, then calls the complete delegate.
 using UnityEngine;
 
 public class SpriteBase : MonoBehaviour {
+    public delegate void AnimCompleteDelegate(SpriteBase sprite);
+    protected AnimCompleteDelegate onComplete;
+    public void SetAnimCompleteDelegate(AnimCompleteDelegate del) => onComplete = del;
 }
 
 public class PackedSprite : SpriteBase {
@@ -13,5 +16,11 @@ public class PackedSprite : SpriteBase {
         endTime = Time.time + 1;
     }
 
-    public bool IsAnimating() => endTime >= 0 && Time.time < endTime - 1e-4f;
+    public bool IsAnimating() => endTime >= 0;
+
+    void Update() {
+        if (endTime < 0 || Time.time < endTime - 1e-4f) return;
+        endTime = -1;
+        onComplete?.Invoke(this);
+    }
 }
