@@ -113,7 +113,6 @@ public class MainGameScript : MonoBehaviour
 		suitCase = GameObject.Find("suitCase").transform;
 		elevator = GameObject.Find("elevator").GetComponent<elevatorBehaviour>();
 		allSits = GetComponentsInChildren<sitScript>();
-		if (animalList == null || animalList.Count == 0) resetAnimalList();
 		if (state == MainGameState.InSceneMiniGame)
 		{
 			bsb.ShowRoof();
@@ -144,7 +143,7 @@ public class MainGameScript : MonoBehaviour
 
 	private void PutInDoorAnimalToSit()
 	{
-		if (animalList.Count == 0) resetAnimalList();
+		if (animalList == null || animalList.Count == 0) resetAnimalList();
 		GameObject animal = (GameObject)Instantiate(allAnimals[(int)animalList[0]], door.transform.position, Quaternion.identity);
 		animalList.RemoveAt(0);
 		animal.transform.parent = bsb.transform;
