@@ -116,6 +116,7 @@ public class MainGameScript : MonoBehaviour
 		if (state == MainGameState.InSceneMiniGame)
 		{
 			bsb.ShowRoof();
+			billboard.gameObject.SetActive(false);
 			foreach (MiniGameAnimal a in curedAnimals) addAnimalToElevator((GameObject)Instantiate(allAnimals[(int)a], Vector3.zero, Quaternion.identity));
 			curedAnimals.Clear();
 			Invoke("emptyElevator", 1);
