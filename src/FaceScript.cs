@@ -6,14 +6,12 @@ using UnityEngine;
 /// Bump-cream game. It starts in GameFaceState.init.
 /// </summary>
 public class FaceScript : MonoBehaviour {
-    #region private string
 
 
     /// <summary>
     /// Pointer tolerance of 0.05 world units.
     /// </summary>
     private const float maxDistance = 0.05f;
-    #endregion
 
 
 
