@@ -42,7 +42,7 @@ public class FlowerBehaviour : MonoBehaviour {
 
     /// <summary>
 
-    /// Taps the to move in editor. - PC editor 上移动花瓣
+    /// Moves by taps in the editor. - PC editor 上移动花瓣
 
     /// </summary>
 

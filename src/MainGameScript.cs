@@ -6,7 +6,7 @@ public class MainGameScript : MonoBehaviour
 {
 
 	/// <summary>
-	/// Update presumably dispatches on this; the order of members fixes their int values, so
+	/// Update dispatches on this; the order of members fixes their int values, so
 	/// reordering changes saved or serialized states.
 	/// </summary>
 	public enum MainGameState
