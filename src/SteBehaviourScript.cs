@@ -11,16 +11,16 @@ public class SteBehaviourScript : MonoBehaviour {
 
     private Transform oldParent;
 
-    private HandAnimationBehaviour h;
+    private HandAnimationBehaviour hand;
 
 
 
     // Use this for initialization
 
     void Start() {
-        h = (HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour));
+        hand = (HandAnimationBehaviour)FindObjectOfType(typeof(HandAnimationBehaviour));
         oldParent = transform.parent;
-        h.Show(gameObject);
+        hand.Show(gameObject);
         isShow = true;
 
     }
@@ -31,7 +31,7 @@ public class SteBehaviourScript : MonoBehaviour {
         if (!outOfHand) {
             outOfHand = true;
             transform.parent = oldParent;
-            h.Hide();
+            hand.Hide();
         }
     }
 

@@ -68,7 +68,7 @@ public class SyringeBehaviour : MonoBehaviour {
 
     private bool pushingStarted = false;
     private float preCuriousSoundTime, curiousIntervalTime;
-    private float preCuriousTime1, curiousIntervalTime1;
+    private float preBandCuriousTime, bandCuriousIntervalTime;
     
     private float preHurtTime;
 
@@ -90,7 +90,7 @@ public class SyringeBehaviour : MonoBehaviour {
         ps = GameObject.Find("ass").GetComponent<AssBehaviour>().splash.GetComponent<PackedSprite>();
         detectPlane = new Plane(Vector3.forward, miniGame1.transform.Find("injectPoint").position);
         levelYScaleStepPerPixel = liquid.transform.localScale.y / 1.5f;
-        curiousIntervalTime = curiousIntervalTime1 = 3;
+        curiousIntervalTime = bandCuriousIntervalTime = 3;
         hurtIntervalTime = 1;
         ShowHand();
     }
@@ -166,9 +166,9 @@ public class SyringeBehaviour : MonoBehaviour {
    
 
     private void BandInHandUpdate() {
-        if (Time.time - preCuriousTime1 > curiousIntervalTime1) {
+        if (Time.time - preBandCuriousTime > bandCuriousIntervalTime) {
             animalSounds.PlayCurious();
-            preCuriousTime1 = Time.time;
+            preBandCuriousTime = Time.time;
         }
         RaycastHit hit;
         if (Input.GetMouseButtonDown(0) && band.GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 100)) {
