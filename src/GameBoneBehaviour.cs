@@ -10,7 +10,7 @@ public class GameBoneBehaviour : MonoBehaviour {
 
     private float currentAngle = 0;
 
-    private Transform tp;
+    private Transform target;
 
     public bool fixOnStart = false;
 
@@ -20,11 +20,11 @@ public class GameBoneBehaviour : MonoBehaviour {
 
     void Start() {        
         game6Behaviour = (Game6Behaviour)FindObjectOfType(typeof(Game6Behaviour));
-        tp = transform.parent.Find(name + "Target");
+        target = transform.parent.Find(name + "Target");
         currentAngle = transform.eulerAngles.z;
         if (fixOnStart) {
             placed = true;
-            transform.position = tp.position;
+            transform.position = target.position;
         }
     }
 
@@ -52,9 +52,9 @@ public class GameBoneBehaviour : MonoBehaviour {
             currentAngle = (currentAngle + 90) % 360;
             transform.eulerAngles = new Vector3(0, 0, currentAngle);
         }
-        if (currentAngle == 0 && Vector2.Distance(transform.position, tp.position) < 0.3f) {
+        if (currentAngle == 0 && Vector2.Distance(transform.position, target.position) < 0.3f) {
             placed = true;
-            transform.position = tp.position;
+            transform.position = target.position;
             game6Behaviour.fixedBoneID++;
         }
     }

@@ -52,7 +52,7 @@ public class SyringeBehaviour : MonoBehaviour {
 
     private float levelYScaleStepPerPixel;
 
-    PackedSprite ps;
+    PackedSprite splashSprite;
 
     float distanceSinceLastSplash;
 
@@ -87,7 +87,7 @@ public class SyringeBehaviour : MonoBehaviour {
         band = GameObject.Find("band");
         miniGame1 = GameObject.Find("miniGame1");
         animalSounds = (AnimalSounds)FindObjectOfType(typeof(AnimalSounds));
-        ps = GameObject.Find("ass").GetComponent<AssBehaviour>().splash.GetComponent<PackedSprite>();
+        splashSprite = GameObject.Find("ass").GetComponent<AssBehaviour>().splash.GetComponent<PackedSprite>();
         detectPlane = new Plane(Vector3.forward, miniGame1.transform.Find("injectPoint").position);
         levelYScaleStepPerPixel = liquid.transform.localScale.y / 1.5f;
         curiousIntervalTime = bandCuriousIntervalTime = 3;
@@ -134,7 +134,7 @@ public class SyringeBehaviour : MonoBehaviour {
         lastDistance -= pushed;
         distanceSinceLastSplash += pushed;
         if (distanceSinceLastSplash >= range) {
-            ps.PlayAnim("splash");
+            splashSprite.PlayAnim("splash");
             distanceSinceLastSplash = 0;
         }
         if (!pushingStarted || Time.time - preHurtTime > hurtIntervalTime) {
